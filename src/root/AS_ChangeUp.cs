@@ -1,0 +1,37 @@
+using UnityEngine;
+
+//I use this script on my CubeChange objects
+//Anything that is will change the rotation and position of a creature is here
+
+public class AS_ChangeUp : MonoBehaviour 
+{
+//-----------------------------------------------------------------------------Variables
+
+	public GameObject above;							//For the world musn't rise
+
+//-----------------------------------------------------------------------------Init Mechanics
+
+	void OnTriggerEnter(Collider creature)
+	{
+		Destroy (above);
+	}
+//-----------------------------------------------------------------------------Check Trigger
+	void OnTriggerStay (Collider creature)
+	{	//Make sure its close to the creature and that its the creature
+		if (creature.tag == "creature")
+		{
+			float distance = Vector3.Distance(gameObject.transform.position, creature.transform.position);
+			
+			if(distance < 0.3f)
+			{	//Change the rotation and align the creature to the grid
+				creature.gameObject.transform.rotation = Quaternion.Euler(-90,180,0);
+				Vector3 alignedPosition = creature.transform.position;
+				alignedPosition.x = Mathf.Round(transform.position.x);
+				alignedPosition.y = Mathf.Round(transform.position.y);
+				creature.transform.position = alignedPosition;
+				
+				Destroy(gameObject);
+			}
+		}
+	}
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class BackButton : MonoBehaviour 
+{
+	public BackButton()
+	{
+	}
+
+	void Update()
+	{
+	}
+}
