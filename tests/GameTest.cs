@@ -31,6 +31,39 @@ public abstract class GameTest
 		Host.Frame(Step);
 	}
 
+	// The persistent audio object, laid out once as the Splash scene does
+	protected static MusicSFX Audio()
+	{
+		GameObject audio = GameObject.FindGameObjectWithTag("audio");
+		return audio == null ? Scenes.Audio() : audio.GetComponent<MusicSFX>();
+	}
+
+	// The persistent audio object, then a script whose GUI object (areaObj or guiObj) holds GUITextures tagged in order, some hidden at first
+	protected static Transform Menu<T>(string[] tags, params string[] hidden) where T : MonoBehaviour
+	{
+		Audio();
+		Transform gui = Scenes.Gui(tags);
+		foreach (string tag in hidden)
+			Button(gui, tag).enabled = false;
+		T menu = Art(new GameObject(typeof(T).Name).AddComponent<T>());
+		(typeof(T).GetField("areaObj") ?? typeof(T).GetField("guiObj")).SetValue(menu, gui);
+		Host.Frame(Step);
+		return gui;
+	}
+
+	// Blank placeholder art in every public Texture and Material field, named after the field
+	protected static T Art<T>(T script) where T : MonoBehaviour
+	{
+		foreach (var f in typeof(T).GetFields())
+			if (f.FieldType == typeof(Texture) || f.FieldType == typeof(Material))
+			{
+				Object art = f.FieldType == typeof(Texture) ? new Texture() : new Material();
+				art.name = f.Name;
+				f.SetValue(script, art);
+			}
+		return script;
+	}
+
 	protected static GUITexture Button(Transform gui, string tag)
 	{
 		for (int i = 0; i < gui.GetChildCount(); i++)

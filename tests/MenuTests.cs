@@ -6,18 +6,6 @@ public class MenuTests : GameTest
 {
 	static readonly string[] settingsTags = { "Respawn", "Finish", "back", "Player", "soon", "xyMax", "creature", "xyMin", "guiPlay", "guiSettings", "guiSurvival", "area1", "area3", "area2", "blackout" };
 
-	static Transform Menu<T>(string[] tags, params string[] hidden) where T : MonoBehaviour
-	{
-		Scenes.Audio();
-		Transform gui = Scenes.Gui(tags);
-		foreach (string tag in hidden)
-			Button(gui, tag).enabled = false;
-		T menu = new GameObject(typeof(T).Name).AddComponent<T>();
-		typeof(T).GetField("areaObj").SetValue(menu, gui);
-		Host.Frame(Step);
-		return gui;
-	}
-
 	static Transform Settings()
 	{
 		return Menu<Settings>(settingsTags, "guiPlay", "guiSettings", "guiSurvival", "area2", "blackout");
