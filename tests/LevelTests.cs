@@ -6,8 +6,6 @@ using Xunit;
 public class LevelTests : GameTest
 {
 	static readonly Vector3 up = new Vector3(0, 1, 0), down = new Vector3(0, -1, 0), left = new Vector3(-1, 0, 0), right = new Vector3(1, 0, 0);
-	static readonly string[] hudTags = { "leftArrow", "rightArrow", "upArrow", "downArrow", "bridge", "rock", "death", "tnt", "zoomIn", "zoomOut", "passElement", "guiBackground", "pause", "popUp", "blackout", "guiPlay", "lvlSelect", "pauseTxt", "reload", "minSave", "failTxt", "winTxt", "lArrowNo", "rArrowNo", "uArrowNo", "dArrowNo", "bridgeNo", "rockNo", "tntNo", "Player", "Respawn" };
-
 	// The world direction a creature walks in, rounded to the grid
 	static Vector3 Facing(Transform t)
 	{
@@ -18,93 +16,6 @@ public class LevelTests : GameTest
 	static List<GameObject> Creatures()
 	{
 		return Host.scene.Where(go => go.tag == "creature").ToList();
-	}
-
-	static GameObject Box(string tag, Vector3 position, bool trigger = false)
-	{
-		GameObject go = Scenes.Tagged(tag);
-		go.transform.position = position;
-		go.AddComponent<Collider>().isTrigger = trigger;
-		go.AddComponent<Renderer>();
-		return go;
-	}
-
-	static T Creature<T>(Vector3 position, Quaternion rotation) where T : MonoBehaviour
-	{
-		GameObject go = Box("creature", position);
-		go.transform.rotation = rotation;
-		return Art(go.AddComponent<T>());
-	}
-
-	static GameObject Prefab<T>(string name) where T : MonoBehaviour
-	{
-		GameObject go = Creature<T>(Vector3.zero, Quaternion.identity).gameObject;
-		go.name = name;
-		return Host.MakePrefab(go);
-	}
-
-	static GameObject Hidden(string name, Vector3 position)
-	{
-		GameObject go = new GameObject(name);
-		go.transform.position = position;
-		go.AddComponent<Renderer>().enabled = false;
-		return go;
-	}
-
-	static LvlSpawn Spawner(params int[] order)
-	{
-		GameObject go = Scenes.Tagged("soon");
-		go.transform.position = new Vector3(3, 2, 0);
-		LvlSpawn spawn = Art(go.AddComponent<LvlSpawn>());
-		spawn.creatureOrder = order;
-		spawn.rightCreature = Prefab<RotateRightCreature>("right");
-		spawn.leftCreature = Prefab<RotateLeftCreature>("left");
-		spawn.backCreature = Prefab<ReverseCreature>("back");
-		spawn.up = Hidden("up", Vector3.zero);
-		spawn.right = Hidden("right", Vector3.zero);
-		spawn.down = Hidden("down", Vector3.zero);
-		spawn.left = Hidden("left", Vector3.zero);
-		spawn.countdown = new GameObject("countdown").AddComponent<GUITexture>();
-		return spawn;
-	}
-
-	// A level as the game's holds it: the main camera with ZoomAS and its GUI, the GameController, the spawner, the pan bounds, a TNT
-	static ZoomAS Hud(string level, out Transform gui)
-	{
-		Audio();
-		Load(level);
-		GameObject cam = Scenes.Tagged("MainCamera");
-		cam.transform.position = new Vector3(0, 0, -10);
-		ZoomAS hud = Art(cam.AddComponent<ZoomAS>());
-		hud.cam = cam.AddComponent<Camera>();
-		hud.guiObj = gui = Scenes.Gui(hudTags);
-		foreach (var f in typeof(ZoomAS).GetFields().Where(f => f.FieldType == typeof(GameObject) && f.Name.StartsWith("p")))
-		{
-			GameObject prefab = Box("Untagged", Vector3.zero);
-			prefab.name = f.Name;
-			f.SetValue(hud, Host.MakePrefab(prefab));
-		}
-		hud.TNTObject = new GameObject("TNT");
-		Scenes.Tagged("GameController").AddComponent<EndLevel>();
-		Spawner(1, 1, 1);
-		Scenes.Tagged("xyMin").transform.position = new Vector3(-2, -2, 0);
-		Scenes.Tagged("xyMax").transform.position = new Vector3(2, 2, 0);
-		Host.Frame(Step);
-		return hud;
-	}
-
-	static EndLevel End()
-	{
-		return GameObject.FindGameObjectWithTag("GameController").GetComponent<EndLevel>();
-	}
-
-	// A tap on the screen where the main camera shows the world point
-	static void TapAt(Vector3 world)
-	{
-		Camera cam = Camera.main;
-		Vector3 d = world - cam.transform.position;
-		Scenes.Tap(new Vector2((d.x / (cam.orthographicSize * Screen.width / Screen.height) + 1) * Screen.width / 2, (d.y / cam.orthographicSize + 1) * Screen.height / 2));
-		Host.Frame(Step);
 	}
 
 	static List<GameObject> Placed(string prefab)

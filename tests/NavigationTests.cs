@@ -4,14 +4,6 @@ using Xunit;
 
 public class NavigationTests : GameTest
 {
-	static GameObject Box(string tag, Vector3 position)
-	{
-		GameObject go = Scenes.Tagged(tag);
-		go.transform.position = position;
-		go.AddComponent<Collider>();
-		return go;
-	}
-
 	// The GUI camera over three area buttons; the areas' markers stand at the camera's height, 20 apart
 	static AreaSelectCam AreaSelect(out Transform gui)
 	{
