@@ -57,6 +57,19 @@ public class NavigationTests : GameTest
 	}
 
 	[Fact]
+	public void AreaSelectSwipeBackOnTheFirstAreaKeepsItCurrent()
+	{
+		AreaSelectCam select = AreaSelect(out _);
+		Swipe(30);
+		Frames(0.5f);
+		Assert.True(select.notMoving);
+		Assert.Equal(0, select.transform.position.x);
+		Scenes.Tap(new Vector2(400, 240));
+		Host.Frame(Step);
+		Assert.Equal("Comic", Application.loadedLevelName);
+	}
+
+	[Fact]
 	public void AreaSelectTapOnAreaOneLoadsTheComicFirstThenTheLevelSelect()
 	{
 		AreaSelect(out _);

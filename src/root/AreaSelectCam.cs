@@ -117,7 +117,7 @@ public class AreaSelectCam : MonoBehaviour
 		{
 			if(Input.GetTouch(0).position.x > Input.GetTouch(0).position.x - Input.GetTouch(0).deltaPosition.x)	//Check that the user is moving forward
 			{
-				if(currentArea >= 0 && notMoving == shipFound)											//Check for size and bool state
+				if(currentArea > 0 && notMoving == shipFound)											//Check for size and bool state
 				{
 					if(currentArea == 1)																//Toggle the movement
 					prevArea = 1;
