@@ -87,8 +87,6 @@ public abstract class GameTest
 
 	protected static readonly string[] hudTags = { "leftArrow", "rightArrow", "upArrow", "downArrow", "bridge", "rock", "death", "tnt", "zoomIn", "zoomOut", "passElement", "guiBackground", "pause", "popUp", "blackout", "guiPlay", "lvlSelect", "pauseTxt", "reload", "minSave", "failTxt", "winTxt", "lArrowNo", "rArrowNo", "uArrowNo", "dArrowNo", "bridgeNo", "rockNo", "tntNo", "Player", "Respawn" };
 
-
-
 	protected static GameObject Box(string tag, Vector3 position, bool trigger = false)
 	{
 		GameObject go = Scenes.Tagged(tag);

@@ -6,7 +6,7 @@ using Xunit;
 public class HazardTests : GameTest
 {
 	// A creature as the hazards see it: tagged creature, with a collider, placed where the test puts it
-	static GameObject Placed(Vector3 position)
+	static GameObject CreatureAt(Vector3 position)
 	{
 		return Box("creature", position);
 	}
@@ -41,7 +41,7 @@ public class HazardTests : GameTest
 			Host.Reset();
 			EndLevel end = Level("A1Lvl1");
 			Box(tile, new Vector3(1, 1, 0), true).AddComponent<AS_ConstantDeath>();
-			GameObject creature = Placed(new Vector3(1.1f, 1, 0));
+			GameObject creature = CreatureAt(new Vector3(1.1f, 1, 0));
 			List<string> sounds = new List<string>();
 			Host.onPlay = s => sounds.Add(s.tag);
 			Frames(0.5f);
@@ -60,7 +60,7 @@ public class HazardTests : GameTest
 		Assert.True(timer.on);
 		Frames(0.2f);
 		Assert.False(timer.on);
-		GameObject creature = Placed(Vector3.zero);
+		GameObject creature = CreatureAt(Vector3.zero);
 		Frames(5.8f);
 		Assert.False(creature == null);
 		Frames(0.2f);
@@ -86,7 +86,7 @@ public class HazardTests : GameTest
 		Assert.InRange(far, 0, 89);
 		Assert.Contains(xs.Skip(far), x => x < 0.05f);
 		Assert.All(xs, x => Assert.InRange(x, -0.1f, 3.1f));
-		GameObject creature = Placed(new Vector3(-3, 0, 0));
+		GameObject creature = CreatureAt(new Vector3(-3, 0, 0));
 		creature.transform.position = death.transform.position;
 		Host.Frame(Step);
 		Assert.True(creature == null);
@@ -109,7 +109,7 @@ public class HazardTests : GameTest
 		Assert.StartsWith("cracked", crack.renderer.material.name);
 		Assert.Equal(new[] { "CrackS" }, sounds);
 
-		GameObject next = Placed(new Vector3(2.2f, 0, 0));
+		GameObject next = CreatureAt(new Vector3(2.2f, 0, 0));
 		Frames(0.5f);
 		Assert.Equal("fall", next.tag);
 		Assert.Equal(1, End().deadCount);
@@ -122,7 +122,7 @@ public class HazardTests : GameTest
 		Hud("A1Lvl1", out Transform gui);
 		GameObject crack = Box("Untagged", new Vector3(3, 0, 0), true);
 		AS_Crack script = crack.AddComponent<AS_Crack>();
-		GameObject creature = Placed(new Vector3(3, 0, 0));
+		GameObject creature = CreatureAt(new Vector3(3, 0, 0));
 		Host.Frame(Step);
 		Tap(Button(gui, "pause"));
 		creature.transform.position = new Vector3(6, 0, 0);
@@ -166,7 +166,7 @@ public class HazardTests : GameTest
 		Assert.Equal("water", first.tag);
 		Assert.Equal("tide1", second.renderer.material.name);
 
-		GameObject creature = Placed(new Vector3(0.5f, 0, 0));
+		GameObject creature = CreatureAt(new Vector3(0.5f, 0, 0));
 		Frames(0.5f);
 		Assert.Equal("water", creature.tag);
 		Assert.False(creature.collider.enabled);
@@ -183,7 +183,7 @@ public class HazardTests : GameTest
 		lava.transform.position = new Vector3(10, 0, 0);
 		Frames(5.5f);
 		Assert.Equal("lava", first.tag);
-		GameObject creature = Placed(new Vector3(10, 0, 0));
+		GameObject creature = CreatureAt(new Vector3(10, 0, 0));
 		Frames(0.5f);
 		Assert.Equal("lava", creature.tag);
 		Assert.Equal(1, end.deadCount);
@@ -247,7 +247,7 @@ public class HazardTests : GameTest
 		tnt.AddComponent<TNT>();
 		Host.Frame(Step);
 		Assert.False(tnt == null || hud.TNTCollected);
-		Placed(new Vector3(3.5f, 0, 0));
+		CreatureAt(new Vector3(3.5f, 0, 0));
 		Host.Frame(Step);
 		Assert.True(tnt == null);
 		Assert.True(hud.TNTCollected);
