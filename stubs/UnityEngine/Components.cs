@@ -1,5 +1,5 @@
 // A plain stand-in for the Unity engine, not Unity: the components, assets and GUI calls the game's scripts use. Art and sound are blank.
-using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -84,7 +84,7 @@ namespace UnityEngine
 		{
 			get
 			{
-				GameObject go = Host.objects.Find(o => o.tag == "MainCamera" && o.InScene && o.camera != null && o.camera.enabled);
+				GameObject go = Host.scene.FirstOrDefault(o => o.tag == "MainCamera" && o.camera != null && o.camera.enabled);
 				return go == null ? null : go.camera;
 			}
 		}

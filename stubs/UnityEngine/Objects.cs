@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -104,7 +105,7 @@ namespace UnityEngine
 		// A live object of the loaded scene: prefabs and destroyed objects are not found
 		public static GameObject FindGameObjectWithTag(string tag)
 		{
-			return Host.objects.Find(go => go.tag == tag && go.InScene);
+			return Host.scene.FirstOrDefault(go => go.tag == tag);
 		}
 
 		public static GameObject CreatePrimitive(PrimitiveType type)
