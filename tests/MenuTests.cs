@@ -76,7 +76,7 @@ public class MenuTests : GameTest
 		Tap(Button(gui, "Finish"));
 		Tap(Button(gui, "creature"));
 		Host.Frame(Step);
-		MusicSFX music = GameObject.FindGameObjectWithTag("audio").GetComponent<MusicSFX>();
+		MusicSFX music = Audio();
 		Assert.False(music.on || music.onSFX);
 		Assert.False(Button(gui, "Player").enabled || Button(gui, "xyMax").enabled);
 	}

@@ -143,7 +143,7 @@ public class NavigationTests : GameTest
 		Tap(Button(gui, "lvl1"));
 		Assert.Equal("A1Lvl1", Application.loadedLevelName);
 		Assert.True(Button(gui, "blackout").enabled && Button(gui, "Player").enabled);
-		MusicSFX music = GameObject.FindGameObjectWithTag("audio").GetComponent<MusicSFX>();
+		MusicSFX music = Audio();
 		Assert.True(music.musicChange);
 		Assert.False(music.mainMenuMusic);
 	}
