@@ -57,13 +57,22 @@ public class NavigationTests : GameTest
 	}
 
 	[Fact]
-	public void AreaSelectSwipeBackOnTheFirstAreaKeepsItCurrent()
+	public void AreaSelectSwipePastTheFirstOrLastAreaKeepsItCurrent()
 	{
 		AreaSelectCam select = AreaSelect(out _);
 		Swipe(30);
 		Frames(0.5f);
 		Assert.True(select.notMoving);
 		Assert.Equal(0, select.transform.position.x);
+
+		foreach (float x in new float[] { 20, 40, 40, 20, 0 })
+		{
+			Swipe(x < select.transform.position.x ? 30 : -30);
+			Frames(2.5f);
+			Assert.True(select.notMoving);
+			Assert.Equal(x, select.transform.position.x);
+			Assert.Equal(new Vector3(4, 4, 4), new[] { select.area1obj, select.area2obj, select.area3obj }[(int)x / 20].transform.localScale);
+		}
 		Scenes.Tap(new Vector2(400, 240));
 		Host.Frame(Step);
 		Assert.Equal("Comic", Application.loadedLevelName);

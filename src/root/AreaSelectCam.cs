@@ -132,7 +132,7 @@ public class AreaSelectCam : MonoBehaviour
 				
 			if(Input.GetTouch (0).position.x < Input.GetTouch(0).position.x - Input.GetTouch(0).deltaPosition.x)//Check that the area is moving backwards
 			{
-				if(currentArea <= maxAreaNo && notMoving == shipFound)									//Check sizse and bool state
+				if(currentArea < 2 && notMoving == shipFound)											//Check sizse and bool state
 				{
 					if(currentArea == 0)
 					prevArea = 0;
