@@ -270,11 +270,12 @@ public class HazardTests : GameTest
 		cam.transform.position = new Vector3(0, 0, -10);
 		Camera camera = cam.AddComponent<Camera>();
 		cam.AddComponent<test>();
-		GameObject box = Box("Untagged", Vector3.zero);
-		box.renderer.material = new Material();
+		GameObject box = Box("Untagged", Vector3.zero), other = Box("Untagged", new Vector3(20, 0, 0));
+		box.renderer.material = other.renderer.material = new Material();
 		Scenes.Tap(new Vector2(400, 240));
 		Host.Frame(Step);
 		Assert.Equal(Color.red, box.renderer.material.color);
+		Assert.Equal(new Color(1, 1, 1, 1), other.renderer.material.color);
 
 		Scenes.Tap(new Vector2(100, 100));
 		Host.Frame(Step);

@@ -10,12 +10,25 @@ namespace UnityEngine
 	public class Material : Object
 	{
 		public Color color = new Color(1, 1, 1, 1);
+		internal Renderer owner;
 	}
 
 	public class Renderer : Component
 	{
 		public bool enabled = true;
-		public Material material;
+		Material given;
+
+		// As in Unity, the first read after a material is set gives this renderer its own copy; later reads give that copy
+		public Material material
+		{
+			get
+			{
+				if (given != null && given.owner != this)
+					given = new Material { name = given.name, color = given.color, owner = this };
+				return given;
+			}
+			set { given = value; }
+		}
 	}
 
 	public class AudioSource : Behaviour
