@@ -359,10 +359,14 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void HudKeyAClearsAllProgress()
+	public void HudKeyAClearsAllProgressOnlyInADebugBuild()
 	{
 		PlayerPrefs.SetInt("A1Lvl1", 3);
 		Hud("A1Lvl1", out _);
+		Host.keys.Add("a");
+		Host.Frame(Step);
+		Assert.Equal(3, PlayerPrefs.GetInt("A1Lvl1"));
+		Debug.isDebugBuild = true;
 		Host.keys.Add("a");
 		Host.Frame(Step);
 		Assert.Equal(0, PlayerPrefs.GetInt("A1Lvl1"));

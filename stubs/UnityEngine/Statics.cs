@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine, not Unity: time, levels, saved preferences, touch input, screen and processor count.
+// A plain stand-in for the Unity engine, not Unity: time, levels, saved preferences, touch input, screen, processor count and the debug-build flag.
 using System;
 using System.Collections.Generic;
 
@@ -52,6 +52,12 @@ namespace UnityEngine
 	{
 		public static int width { get; set; }
 		public static int height { get; set; }
+	}
+
+	// A player's build unless the host says otherwise
+	public static class Debug
+	{
+		public static bool isDebugBuild { get; set; }
 	}
 
 	public static class SystemInfo

@@ -576,7 +576,7 @@ public class ZoomAS : MonoBehaviour
 	{
 		bool cond = true;
 
-		if(Input.GetKeyDown("a")){
+		if(Debug.isDebugBuild && Input.GetKeyDown("a")){
 			print(1);
 			PlayerPrefs.DeleteAll();
 			PlayerPrefs.Save();
