@@ -335,23 +335,25 @@ public class LevelTests : GameTest
 		Frames(0.5f);
 		Assert.True(Button(gui, "failTxt").enabled && Button(gui, "popUp").enabled);
 		Assert.False(Button(gui, "winTxt").enabled || Button(gui, "guiPlay").enabled);
+		Tap(Button(gui, "guiPlay"));
+		Assert.Equal("A1Lvl1", Application.loadedLevelName);
 	}
 
 	[Fact]
 	public void HudEndPopUpSavesTheBestScoreAndTntThenLoadsTheNextLevel()
 	{
-		foreach (var (level, button, next, dead) in new[] { ("A1Lvl1", "guiPlay", "A1Lvl2", 1), ("A1Lvl24", "guiPlay", "Area1LvlSelect", 3), ("A1LvlB2", "guiPlay", "A1BonusLvlSelect", 8), ("A1Lvl5", "lvlSelect", "Area1LvlSelect", 1), ("A1Lvl5", "reload", "A1Lvl5", 1) })
+		foreach (var (level, button, next, dead) in new[] { ("A1Lvl1", "guiPlay", "A1Lvl2", 0), ("A1Lvl24", "guiPlay", "Area1LvlSelect", 2), ("A1LvlB2", "guiPlay", "A1BonusLvlSelect", 7), ("A1Lvl5", "lvlSelect", "Area1LvlSelect", 0), ("A1Lvl5", "reload", "A1Lvl5", 0) })
 		{
 			Host.Reset();
 			PlayerPrefs.SetInt(level, 1);
 			ZoomAS hud = Hud(level, out Transform gui);
 			hud.TNTCollected = true;
-			End().savedCount = 2;
+			End().savedCount = 3;
 			End().deadCount = dead;
 			Host.Frame(Step);
 			Tap(Button(gui, button));
 			Assert.Equal(next, Application.loadedLevelName);
-			Assert.Equal(2, PlayerPrefs.GetInt(level));
+			Assert.Equal(3, PlayerPrefs.GetInt(level));
 			Assert.Equal(1, PlayerPrefs.GetInt(level + "TNTCollected"));
 			Assert.Equal(1, PlayerPrefs.GetInt("totalTNTCollected"));
 			Assert.True(Button(gui, "Player").enabled);

@@ -1102,7 +1102,7 @@ public class ZoomAS : MonoBehaviour
 							lvlName = Application.loadedLevelName;
 							
 							//******Next Lvl
-							if(play.guiTexture.HitTest (touch.position)){
+							if(play.enabled && play.guiTexture.HitTest (touch.position)){
 								if(((EndLevel) end.GetComponent(typeof(EndLevel))).maxCount == ((EndLevel) end.GetComponent(typeof(EndLevel))).deadCount + ((EndLevel) end.GetComponent(typeof(EndLevel))).savedCount)
 								{
 									StartCoroutine( Loading() );
