@@ -242,6 +242,8 @@ public class LevelTests : GameTest
 		Tap(Button(gui, "upArrow"));
 		Assert.Equal(1, hud.nUArrow);
 		Assert.Equal("upAvailable", Button(gui, "upArrow").texture.name);
+		Host.Frame(Step);
+		Assert.True(Button(gui, "uArrowNo").enabled);
 		Tap(Button(gui, "rightArrow"));
 		Assert.Equal(0, hud.nRArrow);
 		TapAt(new Vector3(-2, 0, 1));

@@ -1561,6 +1561,7 @@ public class ZoomAS : MonoBehaviour
 	
 	public void Numbering (){
 		//numbers ARROWS
+		lArrowNo.enabled = true;
 		switch (nLArrow) {
 		case 0:
 			lArrowNo.enabled = false;
@@ -1657,6 +1658,7 @@ public class ZoomAS : MonoBehaviour
 			break;
 		}
 		
+		rArrowNo.enabled = true;
 		switch (nRArrow) {
 		case 0:
 			rArrowNo.enabled = false;
@@ -1753,6 +1755,7 @@ public class ZoomAS : MonoBehaviour
 			break;
 		}
 		
+		dArrowNo.enabled = true;
 		switch (nDArrow) {
 		case 0:
 			dArrowNo.enabled = false;
@@ -1849,6 +1852,7 @@ public class ZoomAS : MonoBehaviour
 			break;
 		}
 		
+		uArrowNo.enabled = true;
 		switch (nUArrow) {
 		case 0:
 			uArrowNo.enabled = false;
@@ -1946,6 +1950,7 @@ public class ZoomAS : MonoBehaviour
 		}
 		//numbers ARROWS
 		//numbers Tiles
+		bridgeNo.enabled = true;
 		switch (nBridge) {
 		case 0:
 			bridgeNo.enabled = false;
@@ -2012,6 +2017,7 @@ public class ZoomAS : MonoBehaviour
 			break;
 		}
 		
+		rockNo.enabled = true;
 		switch (nRock) {
 		case 0:
 			rockNo.enabled = false;
@@ -2078,6 +2084,7 @@ public class ZoomAS : MonoBehaviour
 			break;
 		}
 		
+		tntNo.enabled = true;
 		switch (nTNT) {
 		case 0:
 			tntNo.enabled = false;
