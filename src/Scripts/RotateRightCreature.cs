@@ -37,9 +37,9 @@ public class RotateRightCreature : MonoBehaviour
 	public virtual void  Update ()
 	{
 		if (Time.timeScale == 1)
-			(this.transform as Transform).Translate(Vector3.forward * this.creatureSpeed);
-		if ((this.transform as Transform).tag == "water" || (this.transform as Transform).tag == "fall" || (this.transform as Transform).tag == "lava") {
-			((this.transform as Transform).collider as Collider).enabled =  false;
+			this.transform.Translate(Vector3.forward * this.creatureSpeed);
+		if (this.transform.tag == "water" || this.transform.tag == "fall" || this.transform.tag == "lava") {
+			this.transform.collider.enabled =  false;
 			this.creatureSpeed = 0;
 			Vector3 position = this.transform.position;
 			position.x = Mathf.Round(this.transform.position.x);
@@ -47,7 +47,7 @@ public class RotateRightCreature : MonoBehaviour
 			position = this.transform.position;
 			position.y = Mathf.Round(this.transform.position.y);
 			this.transform.position = position;
-			if ((this.transform as Transform).tag == "water") {
+			if (this.transform.tag == "water") {
 				if (this.notStarted == true) { 
 					this.timer = (int) Time.timeSinceLevelLoad; 
 					this.notStarted = false; 
@@ -56,49 +56,49 @@ public class RotateRightCreature : MonoBehaviour
 				 
 				this.startTime = (int)(Time.timeSinceLevelLoad - this.timer);
 				if (this.startTime < 1)
-					(this.renderer as Renderer).material = drown1;
+					this.renderer.material = drown1;
 				else if (this.startTime < 2)
-					(this.renderer as Renderer).material = drown2;
+					this.renderer.material = drown2;
 				else if (this.startTime < 3)
-					(this.renderer as Renderer).material = drown3;
+					this.renderer.material = drown3;
 				else if (this.startTime > 4)
-					UnityEngine.Object.Destroy((this.gameObject as GameObject));
+					UnityEngine.Object.Destroy(this.gameObject);
 			}
-			if ((this.transform as Transform).tag == "fall") {
-				Vector3 scale = (this.transform as Transform).localScale;
-				scale.x = (this.transform as Transform).localScale.x -  0.03f;
-				(this.transform as Transform).localScale = scale;
-				scale = (this.transform as Transform).localScale;
-				scale.z = (this.transform as Transform).localScale.z -  0.03f;
-				(this.transform as Transform).localScale = scale;
-				if (!((this.transform as Transform).localScale.x >= 0))
-					UnityEngine.Object.Destroy((this.gameObject as GameObject));
+			if (this.transform.tag == "fall") {
+				Vector3 scale = this.transform.localScale;
+				scale.x = this.transform.localScale.x -  0.03f;
+				this.transform.localScale = scale;
+				scale = this.transform.localScale;
+				scale.z = this.transform.localScale.z -  0.03f;
+				this.transform.localScale = scale;
+				if (!(this.transform.localScale.x >= 0))
+					UnityEngine.Object.Destroy(this.gameObject);
 
 			}
-			if ((this.transform as Transform).tag == "lava") {
+			if (this.transform.tag == "lava") {
 				if (this.notStarted == true) { 
 					this.timer = (int) Time.timeSinceLevelLoad; 
 					this.notStarted = false; 
 					UnityEngine.Object.Destroy(this.above);
 				}
-				Quaternion rotation = (this.transform as Transform).rotation;
+				Quaternion rotation = this.transform.rotation;
 				rotation.eulerAngles = new Vector3(90, 0, 0);
-				(this.transform as Transform).rotation = rotation;
+				this.transform.rotation = rotation;
 				this.startTime = (int)(Time.timeSinceLevelLoad - this.timer);
 				if (this.startTime < 1)
-					(this.renderer as Renderer).material = burn1;
+					this.renderer.material = burn1;
 				else if (this.startTime < 2)
-					(this.renderer as Renderer).material = burn2;
+					this.renderer.material = burn2;
 				else if (this.startTime < 3)
-					(this.renderer as Renderer).material = burn3;
+					this.renderer.material = burn3;
 				else if (this.startTime > 4)
-					UnityEngine.Object.Destroy((this.gameObject as GameObject));
+					UnityEngine.Object.Destroy(this.gameObject);
 			}
 		}
 	}
 	public virtual void  OnCollisionEnter ( Collision collision )
 	{
-		(this.transform as Transform).Rotate(new Vector3(0, 90, 0));
+		this.transform.Rotate(new Vector3(0, 90, 0));
 		Vector3 position = this.transform.position;
 		position.x = Mathf.Round(this.transform.position.x);
 		this.transform.position = position;
