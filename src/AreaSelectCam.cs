@@ -52,13 +52,13 @@ public class AreaSelectCam : MonoBehaviour
 			temp[i] = areaObj.GetChild(i);
 
 			if(temp[i].tag == "area1")
-			area1 = temp[i].GetComponent(typeof(Transform)) as Transform;
+			area1 = temp[i];
 			else
 			if(temp[i].tag == "area2")
-			area2 = temp[i].GetComponent(typeof(Transform)) as Transform;
+			area2 = temp[i];
 			else
 			if(temp[i].tag == "area3")
-			area3 = temp[i].GetComponent(typeof(Transform)) as Transform;
+			area3 = temp[i];
 			else
 			if(temp[i].tag == "back")
 			backButton = temp[i].GetComponent(typeof(GUITexture)) as GUITexture;

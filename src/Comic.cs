@@ -37,10 +37,10 @@ public class Comic : MonoBehaviour
 			temp[i] = areaObj.GetChild(i);								//Assign the object to the array child
 
 			if(temp[i].tag == "area1")									//Assign by tag
-			area1 = temp[i].GetComponent(typeof(Transform)) as Transform;
+			area1 = temp[i];
 			else
 			if(temp[i].tag == "area2")									//Assign by tab
-			area2 = temp[i].GetComponent(typeof(Transform)) as Transform;
+			area2 = temp[i];
 			else
 			if(temp[i].tag == "back")									//Assign by tag
 			backButton = temp[i].GetComponent(typeof(GUITexture)) as GUITexture;
