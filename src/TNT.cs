@@ -3,7 +3,7 @@ using System;
 [Serializable]
 public class TNT : MonoBehaviour
 {
-	public object TNTName;
+	public string TNTName;
 	
 	public int TNTCollected;
 	
@@ -14,7 +14,7 @@ public class TNT : MonoBehaviour
 	{
 		TNTName = Application.loadedLevelName + "TNTCollected";	
 		
-		if(PlayerPrefs.GetInt(TNTName as string) == 1)
+		if(PlayerPrefs.GetInt(TNTName) == 1)
 		{
 			Destroy(this.gameObject);
 		}

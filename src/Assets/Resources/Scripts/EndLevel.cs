@@ -8,7 +8,7 @@ public class EndLevel : MonoBehaviour {
     public int savedCount;
     public int gotToSaveCount;
     public int maxCount;
-    public object currentLvl;
+    public string currentLvl;
     public bool gameFinished;
 
 

@@ -181,7 +181,7 @@ public class ZoomAS : MonoBehaviour
 	
 	public bool soundPlay;
 	
-	public object TNTName;
+	public string TNTName;
 	public GameObject TNTObject;
 	public bool TNTCollected;
 	
@@ -1114,7 +1114,7 @@ public class ZoomAS : MonoBehaviour
 									
 									if(TNTCollected == true)
 									{
-										PlayerPrefs.SetInt((string)TNTName, 1);
+										PlayerPrefs.SetInt(TNTName, 1);
 										PlayerPrefs.SetInt("totalTNTCollected", nTNT+1);
 									}
 									
@@ -1229,7 +1229,7 @@ public class ZoomAS : MonoBehaviour
 									
 									if(TNTCollected == true)
 									{
-										PlayerPrefs.SetInt((string)TNTName, 1);
+										PlayerPrefs.SetInt(TNTName, 1);
 										PlayerPrefs.SetInt("totalTNTCollected", nTNT+1);
 									}
 									
@@ -1237,7 +1237,7 @@ public class ZoomAS : MonoBehaviour
 								}
 								
 								
-								switch (((EndLevel) end.GetComponent(typeof(EndLevel))).currentLvl as string) 
+								switch (((EndLevel) end.GetComponent(typeof(EndLevel))).currentLvl) 
 								{
 								case "A1Lvl1":
 								case "A1Lvl2":
@@ -1289,7 +1289,7 @@ public class ZoomAS : MonoBehaviour
 									
 									if(TNTCollected == true)
 									{
-										PlayerPrefs.SetInt((string)TNTName, 1);
+										PlayerPrefs.SetInt(TNTName, 1);
 										PlayerPrefs.SetInt("totalTNTCollected", nTNT+1);
 									}
 									
