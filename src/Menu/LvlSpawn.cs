@@ -666,53 +666,53 @@ public class LvlSpawn : MonoBehaviour{
 	
 	public void CreatureType(){
 		int i = creatureOrder[count];
+		Quaternion creatureRotationUp = Quaternion.identity;
 		Quaternion creatureRotationRight = Quaternion.identity;
+		Quaternion creatureRotationDown = Quaternion.identity;
 		Quaternion creatureRotationLeft = Quaternion.identity;
-		Quaternion creatureRotationBack = Quaternion.identity;
-		Quaternion creatureRotationForward = Quaternion.identity;
-		creatureRotationRight.eulerAngles = new Vector3(-90, 180, 0);				// set up rotation vectors for the creatures
-		creatureRotationLeft.eulerAngles = new Vector3(0, 270, -90);
-		creatureRotationBack.eulerAngles = new Vector3(90, 0, 0);
-		creatureRotationForward.eulerAngles = new Vector3(0, 90, 90);
+		creatureRotationUp.eulerAngles = new Vector3(-90, 180, 0);				// set up rotation vectors for the creatures
+		creatureRotationRight.eulerAngles = new Vector3(0, 270, -90);
+		creatureRotationDown.eulerAngles = new Vector3(90, 0, 0);
+		creatureRotationLeft.eulerAngles = new Vector3(0, 90, 90);
 		switch(i)													//Instantiate the creatures with valid look up based on import or manually created
 		{
 		case 1:
-			Instantiate(rightCreature,new Vector3(transform.position.x,transform.position.y,0),creatureRotationRight);
+			Instantiate(rightCreature,new Vector3(transform.position.x,transform.position.y,0),creatureRotationUp);
 			break;
 		case 2:
-			Instantiate(rightCreature,new Vector3(transform.position.x,transform.position.y,0),creatureRotationLeft);
+			Instantiate(rightCreature,new Vector3(transform.position.x,transform.position.y,0),creatureRotationRight);
 			break;
 		case 3:
-			Instantiate(rightCreature,new Vector3(transform.position.x,transform.position.y,0),creatureRotationBack);
+			Instantiate(rightCreature,new Vector3(transform.position.x,transform.position.y,0),creatureRotationDown);
 			break;
 		case 4:
-			Instantiate(rightCreature,new Vector3(transform.position.x,transform.position.y,0),creatureRotationForward);
+			Instantiate(rightCreature,new Vector3(transform.position.x,transform.position.y,0),creatureRotationLeft);
 			break;
 			
 		case 5:
-			Instantiate(leftCreature,new Vector3(transform.position.x,transform.position.y,0),creatureRotationRight);
+			Instantiate(leftCreature,new Vector3(transform.position.x,transform.position.y,0),creatureRotationUp);
 			break;
 		case 6:
-			Instantiate(leftCreature,new Vector3(transform.position.x,transform.position.y,0),creatureRotationLeft);
+			Instantiate(leftCreature,new Vector3(transform.position.x,transform.position.y,0),creatureRotationRight);
 			break;
 		case 7:
-			Instantiate(leftCreature,new Vector3(transform.position.x,transform.position.y,0),creatureRotationBack);
+			Instantiate(leftCreature,new Vector3(transform.position.x,transform.position.y,0),creatureRotationDown);
 			break;
 		case 8:
-			Instantiate(leftCreature,new Vector3(transform.position.x,transform.position.y,0),creatureRotationForward);
+			Instantiate(leftCreature,new Vector3(transform.position.x,transform.position.y,0),creatureRotationLeft);
 			break;
 			
 		case 9:
-			Instantiate(backCreature,new Vector3(transform.position.x,transform.position.y,0),creatureRotationRight);
+			Instantiate(backCreature,new Vector3(transform.position.x,transform.position.y,0),creatureRotationUp);
 			break;
 		case 10:
-			Instantiate(backCreature,new Vector3(transform.position.x,transform.position.y,0),creatureRotationLeft);
+			Instantiate(backCreature,new Vector3(transform.position.x,transform.position.y,0),creatureRotationRight);
 			break;
 		case 11:
-			Instantiate(backCreature,new Vector3(transform.position.x,transform.position.y,0),creatureRotationBack);
+			Instantiate(backCreature,new Vector3(transform.position.x,transform.position.y,0),creatureRotationDown);
 			break;
 		case 12:
-			Instantiate(backCreature,new Vector3(transform.position.x,transform.position.y,0),creatureRotationForward);
+			Instantiate(backCreature,new Vector3(transform.position.x,transform.position.y,0),creatureRotationLeft);
 			break;
 		}
 	}
