@@ -261,62 +261,62 @@ public class A1BonusLvlSelect : MonoBehaviour
         {
             gguiLvl1.guiTexture.enabled = false;
             lock1.guiTexture.enabled = false;
-            int bonus00 = PlayerPrefs.GetInt("A1LvlB1");
-            if ((bonus00 == 1))
+            int lvlB1Score = PlayerPrefs.GetInt("A1LvlB1");
+            if ((lvlB1Score == 1))
             {
                 head1.guiTexture.texture = one;
             }
             else
             {
-                if ((bonus00 == 2))
+                if ((lvlB1Score == 2))
                 {
                     head1.guiTexture.texture = two;
                 }
                 else
                 {
-                    if ((bonus00 == 3))
+                    if ((lvlB1Score == 3))
                     {
                         head1.guiTexture.texture = three;
                     }
                     else
                     {
-                        if ((bonus00 == 4))
+                        if ((lvlB1Score == 4))
                         {
                             head1.guiTexture.texture = four;
                         }
                         else
                         {
-                            if ((bonus00 == 5))
+                            if ((lvlB1Score == 5))
                             {
                                 head1.guiTexture.texture = five;
                             }
                             else
                             {
-                                if ((bonus00 == 6))
+                                if ((lvlB1Score == 6))
                                 {
                                     head1.guiTexture.texture = six;
                                 }
                                 else
                                 {
-                                    if ((bonus00 == 7))
+                                    if ((lvlB1Score == 7))
                                     {
                                         head1.guiTexture.texture = seven;
                                     }
                                     else
                                     {
-                                        if ((bonus00 == 8))
+                                        if ((lvlB1Score == 8))
                                         {
                                             head1.guiTexture.texture = eight;
                                         }
                                         else
                                         {
-                                            if ((bonus00 == 9))
+                                            if ((lvlB1Score == 9))
                                             {
                                                 head1.guiTexture.texture = nine;
                                             }
                                             else
                                             {
-                                                if ((bonus00 == 10))
+                                                if ((lvlB1Score == 10))
                                                 {
                                                     head1.guiTexture.texture = ten;
                                                 }
@@ -334,62 +334,62 @@ public class A1BonusLvlSelect : MonoBehaviour
         {
             gguiLvl2.guiTexture.enabled = false;
             lock2.guiTexture.enabled = false;
-            int bonus01 = PlayerPrefs.GetInt("A1LvlB2");
-            if ((bonus01 == 1))
+            int lvlB2Score = PlayerPrefs.GetInt("A1LvlB2");
+            if ((lvlB2Score == 1))
             {
                 head2.guiTexture.texture = one;
             }
             else
             {
-                if ((bonus01 == 2))
+                if ((lvlB2Score == 2))
                 {
                     head2.guiTexture.texture = two;
                 }
                 else
                 {
-                    if ((bonus01 == 3))
+                    if ((lvlB2Score == 3))
                     {
                         head2.guiTexture.texture = three;
                     }
                     else
                     {
-                        if ((bonus01 == 4))
+                        if ((lvlB2Score == 4))
                         {
                             head2.guiTexture.texture = four;
                         }
                         else
                         {
-                            if ((bonus01 == 5))
+                            if ((lvlB2Score == 5))
                             {
                                 head2.guiTexture.texture = five;
                             }
                             else
                             {
-                                if ((bonus01 == 6))
+                                if ((lvlB2Score == 6))
                                 {
                                     head2.guiTexture.texture = six;
                                 }
                                 else
                                 {
-                                    if ((bonus01 == 7))
+                                    if ((lvlB2Score == 7))
                                     {
                                         head2.guiTexture.texture = seven;
                                     }
                                     else
                                     {
-                                        if ((bonus01 == 8))
+                                        if ((lvlB2Score == 8))
                                         {
                                             head2.guiTexture.texture = eight;
                                         }
                                         else
                                         {
-                                            if ((bonus01 == 9))
+                                            if ((lvlB2Score == 9))
                                             {
                                                 head2.guiTexture.texture = nine;
                                             }
                                             else
                                             {
-                                                if ((bonus01 == 10))
+                                                if ((lvlB2Score == 10))
                                                 {
                                                     head2.guiTexture.texture = ten;
                                                 }
@@ -407,92 +407,92 @@ public class A1BonusLvlSelect : MonoBehaviour
         {
             gguiLvl3.guiTexture.enabled = false;
             lock3.guiTexture.enabled = false;
-            int bonus02 = PlayerPrefs.GetInt("A1LvlB3");
-            if ((bonus02 == 1))
+            int lvlB3Score = PlayerPrefs.GetInt("A1LvlB3");
+            if ((lvlB3Score == 1))
             {
                 head3.guiTexture.texture = one;
             }
             else
             {
-                if ((bonus02 == 2))
+                if ((lvlB3Score == 2))
                 {
                     head3.guiTexture.texture = two;
                 }
                 else
                 {
-                    if ((bonus02 == 3))
+                    if ((lvlB3Score == 3))
                     {
                         head3.guiTexture.texture = three;
                     }
                     else
                     {
-                        if ((bonus02 == 4))
+                        if ((lvlB3Score == 4))
                         {
                             head3.guiTexture.texture = four;
                         }
                         else
                         {
-                            if ((bonus02 == 5))
+                            if ((lvlB3Score == 5))
                             {
                                 head3.guiTexture.texture = five;
                             }
                             else
                             {
-                                if ((bonus02 == 6))
+                                if ((lvlB3Score == 6))
                                 {
                                     head3.guiTexture.texture = six;
                                 }
                                 else
                                 {
-                                    if ((bonus02 == 7))
+                                    if ((lvlB3Score == 7))
                                     {
                                         head3.guiTexture.texture = seven;
                                     }
                                     else
                                     {
-                                        if ((bonus02 == 8))
+                                        if ((lvlB3Score == 8))
                                         {
                                             head3.guiTexture.texture = eight;
                                         }
                                         else
                                         {
-                                            if ((bonus02 == 9))
+                                            if ((lvlB3Score == 9))
                                             {
                                                 head3.guiTexture.texture = nine;
                                             }
                                             else
                                             {
-                                                if ((bonus02 == 10))
+                                                if ((lvlB3Score == 10))
                                                 {
                                                     head3.guiTexture.texture = ten;
                                                 }
                                                 else
                                                 {
-                                                    if ((bonus02 == 11))
+                                                    if ((lvlB3Score == 11))
                                                     {
                                                         head3.guiTexture.texture = eleven;
                                                     }
                                                     else
                                                     {
-                                                        if ((bonus02 == 12))
+                                                        if ((lvlB3Score == 12))
                                                         {
                                                             head3.guiTexture.texture = twelve;
                                                         }
                                                         else
                                                         {
-                                                            if ((bonus02 == 13))
+                                                            if ((lvlB3Score == 13))
                                                             {
                                                                 head3.guiTexture.texture = thirteen;
                                                             }
                                                             else
                                                             {
-                                                                if ((bonus02 == 14))
+                                                                if ((lvlB3Score == 14))
                                                                 {
                                                                     head3.guiTexture.texture = fourteen;
                                                                 }
                                                                 else
                                                                 {
-                                                                    if ((bonus02 == 15))
+                                                                    if ((lvlB3Score == 15))
                                                                     {
                                                                         head3.guiTexture.texture = fifteen;
                                                                     }
@@ -515,92 +515,92 @@ public class A1BonusLvlSelect : MonoBehaviour
         {
             gguiLvl4.guiTexture.enabled = false;
             lock4.guiTexture.enabled = false;
-            int bonus03 = PlayerPrefs.GetInt("A1LvlB4");
-            if ((bonus03 == 1))
+            int lvlB4Score = PlayerPrefs.GetInt("A1LvlB4");
+            if ((lvlB4Score == 1))
             {
                 head4.guiTexture.texture = one;
             }
             else
             {
-                if ((bonus03 == 2))
+                if ((lvlB4Score == 2))
                 {
                     head4.guiTexture.texture = two;
                 }
                 else
                 {
-                    if ((bonus03 == 3))
+                    if ((lvlB4Score == 3))
                     {
                         head4.guiTexture.texture = three;
                     }
                     else
                     {
-                        if ((bonus03 == 4))
+                        if ((lvlB4Score == 4))
                         {
                             head4.guiTexture.texture = four;
                         }
                         else
                         {
-                            if ((bonus03 == 5))
+                            if ((lvlB4Score == 5))
                             {
                                 head4.guiTexture.texture = five;
                             }
                             else
                             {
-                                if ((bonus03 == 6))
+                                if ((lvlB4Score == 6))
                                 {
                                     head4.guiTexture.texture = six;
                                 }
                                 else
                                 {
-                                    if ((bonus03 == 7))
+                                    if ((lvlB4Score == 7))
                                     {
                                         head4.guiTexture.texture = seven;
                                     }
                                     else
                                     {
-                                        if ((bonus03 == 8))
+                                        if ((lvlB4Score == 8))
                                         {
                                             head4.guiTexture.texture = eight;
                                         }
                                         else
                                         {
-                                            if ((bonus03 == 9))
+                                            if ((lvlB4Score == 9))
                                             {
                                                 head4.guiTexture.texture = nine;
                                             }
                                             else
                                             {
-                                                if ((bonus03 == 10))
+                                                if ((lvlB4Score == 10))
                                                 {
                                                     head4.guiTexture.texture = ten;
                                                 }
                                                 else
                                                 {
-                                                    if ((bonus03 == 11))
+                                                    if ((lvlB4Score == 11))
                                                     {
                                                         head4.guiTexture.texture = eleven;
                                                     }
                                                     else
                                                     {
-                                                        if ((bonus03 == 12))
+                                                        if ((lvlB4Score == 12))
                                                         {
                                                             head4.guiTexture.texture = twelve;
                                                         }
                                                         else
                                                         {
-                                                            if ((bonus03 == 13))
+                                                            if ((lvlB4Score == 13))
                                                             {
                                                                 head4.guiTexture.texture = thirteen;
                                                             }
                                                             else
                                                             {
-                                                                if ((bonus03 == 14))
+                                                                if ((lvlB4Score == 14))
                                                                 {
                                                                     head4.guiTexture.texture = fourteen;
                                                                 }
                                                                 else
                                                                 {
-                                                                    if ((bonus03 == 15))
+                                                                    if ((lvlB4Score == 15))
                                                                     {
                                                                         head4.guiTexture.texture = fifteen;
                                                                     }
@@ -627,9 +627,9 @@ public class A1BonusLvlSelect : MonoBehaviour
         {
             for (int i = 0; (i < Input.touchCount); i++)
             {
-                Touch touch0 = Input.GetTouch(i);
-                if (((touch0.phase == TouchPhase.Began) 
-                            && guiLvl1.guiTexture.HitTest(touch0.position)))
+                Touch touch = Input.GetTouch(i);
+                if (((touch.phase == TouchPhase.Began) 
+                            && guiLvl1.guiTexture.HitTest(touch.position)))
                 {
                     if ((bonus1 == 18))
                     {
@@ -639,8 +639,8 @@ public class A1BonusLvlSelect : MonoBehaviour
                 }
                 else
                 {
-                    if (((touch0.phase == TouchPhase.Began) 
-                                && guiLvl2.guiTexture.HitTest(touch0.position)))
+                    if (((touch.phase == TouchPhase.Began) 
+                                && guiLvl2.guiTexture.HitTest(touch.position)))
                     {
                         if ((bonus2 == 18))
                         {
@@ -650,8 +650,8 @@ public class A1BonusLvlSelect : MonoBehaviour
                     }
                     else
                     {
-                        if (((touch0.phase == TouchPhase.Began) 
-                                    && guiLvl3.guiTexture.HitTest(touch0.position)))
+                        if (((touch.phase == TouchPhase.Began) 
+                                    && guiLvl3.guiTexture.HitTest(touch.position)))
                         {
                             if ((bonus3 == 29))
                             {
@@ -661,8 +661,8 @@ public class A1BonusLvlSelect : MonoBehaviour
                         }
                         else
                         {
-                            if (((touch0.phase == TouchPhase.Began) 
-                                        && guiLvl4.guiTexture.HitTest(touch0.position)))
+                            if (((touch.phase == TouchPhase.Began) 
+                                        && guiLvl4.guiTexture.HitTest(touch.position)))
                             {
                                 if ((bonus4 == 31))
                                 {
@@ -672,8 +672,8 @@ public class A1BonusLvlSelect : MonoBehaviour
                             }
                             else
                             {
-                                if (((touch0.phase == TouchPhase.Began) 
-                                            && backButton.guiTexture.HitTest(touch0.position)))
+                                if (((touch.phase == TouchPhase.Began) 
+                                            && backButton.guiTexture.HitTest(touch.position)))
                                 {
                                     backS.audio.Play();
                                     Application.LoadLevel("AreaSelect");
