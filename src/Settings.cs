@@ -174,12 +174,12 @@ public class Settings : MonoBehaviour
 	public void Update ()
 	{
 		bool on = true;
-		if(((MusicSFX)audioMus.GetComponent(typeof(MusicSFX))).on == on)
+		if(((MusicSFX)audioMus.GetComponent(typeof(MusicSFX))).on == on && credits2.guiTexture.enabled == false)
 			musicCheck.guiTexture.enabled = true;
 		else
 			musicCheck.guiTexture.enabled = false;
 		
-		if(((MusicSFX)audioMus.GetComponent(typeof(MusicSFX))).onSFX == on)
+		if(((MusicSFX)audioMus.GetComponent(typeof(MusicSFX))).onSFX == on && credits2.guiTexture.enabled == false)
 			sfxCheck.guiTexture.enabled = true;
 		else
 			sfxCheck.guiTexture.enabled = false;
