@@ -1041,7 +1041,7 @@ public class ZoomAS : MonoBehaviour
 							{
 								if(chosenTile == 7){
 									chosenTile = 0;
-									death.guiTexture.texture = deathNotAvailable;
+									death.guiTexture.texture = deathAvailable;
 								} else if (chosenTile != 7){
 									chosenPlacement();
 									forwardS.audio.Play();
